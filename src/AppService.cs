@@ -1,0 +1,27 @@
+namespace SMEVService {
+using Microsoft.Extensions.Hosting;
+using Microsoft.Extensions.Logging;
+using Microsoft.Extensions.Options;
+using System;
+using System.Threading;
+using System.Threading.Tasks;
+
+using Smev.Server;
+
+public partial class AppService : IHostedService, IDisposable {
+    private readonly ILogger _logger;
+    /// <summary>
+    /// IOptionsMonitor rather than IOptions, so exchange settings changed after startup can be read
+    /// without restarting the service.
+    /// </summary>
+    private readonly IOptionsMonitor<Configuration> _smevConfig;
+    private Task _executingTask;
+
+    private Smev.Server.Starter starter;
+
+    /// <summary>
+    /// Readonly: the cancellation source is created once per instance and not replaced.
+    /// </summary>
+    private readonly CancellationTokenSource _stoppingCts;
+    }
+}
