@@ -23,5 +23,25 @@ public partial class AppService : IHostedService, IDisposable {
     /// Readonly: the cancellation source is created once per instance and not replaced.
     /// </summary>
     private readonly CancellationTokenSource _stoppingCts;
+
+    public AppService(ILogger<AppService> logger, IOptionsMonitor<Configuration> smevConfig) {
+        _logger = logger;
+        _smevConfig = smevConfig;
+        _stoppingCts = new();
+    }
+
+    public Task StartAsync(CancellationToken cancellationToken) {
+        _logger.LogInformation("Starting the SMEV exchange");
+        starter = new Starter();
+        _executingTask = Task.Run(() => starter.Start(_smevConfig.CurrentValue, _stoppingCts.Token));
+        return Task.CompletedTask;
+    }
+
+    public Task StopAsync(CancellationToken cancellationToken) {
+        _stoppingCts.Cancel();
+        return _executingTask;
+    }
+
+    public void Dispose() => _stoppingCts.Cancel();
     }
 }
