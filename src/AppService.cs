@@ -17,7 +17,7 @@ public partial class AppService : IHostedService, IDisposable {
     private readonly IOptionsMonitor<Configuration> _smevConfig;
     private Task _executingTask;
 
-    private Smev.Server.Starter starter;
+    private Starter starter;
 
     /// <summary>
     /// Readonly: the cancellation source is created once per instance and not replaced.
